@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using Toolbox.Declarations;
+using Toolbox.Docking.Api.Data;
 using Toolbox.Docking.Api.ExtraActions;
 using Toolbox.Docking.Api.Objects;
 using Toolbox.Docking.Api.Objects.Calculator;

@@ -11,10 +11,19 @@ namespace Toolbox.Docking.Api.Relevancy
   public class TbDesignationRelevancy
   {
     /// <summary>
-    /// These properties have no setter and no constructor assigns them, so instances built here
-    /// keep null despite the non-null type.
+    /// The relevancy, metadata location and metadata are stored as given.
     /// </summary>
-    public TbRelevancy Relevancy { get; } = null!;
+    public TbDesignationRelevancy(TbRelevancy relevancy, IReadOnlyList<string> metadataLocation, TbMetadata metadata)
+    {
+      Relevancy = relevancy;
+      MetadataLocation = metadataLocation;
+      Metadata = metadata;
+    }
+
+    /// <summary>
+    /// Relevancy of the designation's data.
+    /// </summary>
+    public TbRelevancy Relevancy { get; }
 
     /// <summary>
     /// Selected designation; presented as a list with each entry corresponding to a level to access data,
@@ -22,11 +31,11 @@ namespace Toolbox.Docking.Api.Relevancy
     /// EC20 > Spirodela (duckweed) > Micro-crustacea.
     /// Each item in this list should be part of list returned by DesignationValuesList (ToxBox.Docking.Addin.Api.QsarObject).
     /// </summary>
-    public IReadOnlyList<string> MetadataLocation { get; } = null!;
+    public IReadOnlyList<string> MetadataLocation { get; }
 
     /// <summary>
     /// Selected metadata object. Selected as MetadataLocation represents.
     /// </summary>
-    public TbMetadata Metadata { get; } = null!;
+    public TbMetadata Metadata { get; }
   }
 }

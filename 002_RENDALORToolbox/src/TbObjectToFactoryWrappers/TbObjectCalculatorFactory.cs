@@ -33,7 +33,7 @@ namespace RENDALOR.Toolbox.TbObjectToFactoryWrappers
                 var flags = default(CalculatorFlags);
                 if (_calculatorWrapper.Origin.IsExperimental)
                 {
-                    flags |= CalculatorFlags.IsExperimental;
+                    flags |= CalculatorFlags.ExperimentalData;
                 }
 
                 if (_calculatorWrapper.Origin.Is3D)
@@ -42,7 +42,7 @@ namespace RENDALOR.Toolbox.TbObjectToFactoryWrappers
                 }
 
                 if (_calculatorWrapper.Origin is IToolboxCachebleCalculator)
-                    flags |= CalculatorFlags.CanBeCached;
+                    flags |= CalculatorFlags.Cacheble;
 
                 return flags;
             }

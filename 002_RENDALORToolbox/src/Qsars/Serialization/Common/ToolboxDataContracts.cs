@@ -193,7 +193,7 @@ namespace RENDALOR.Toolbox.Qsars.Serialization.Common
             do
             {
                 // An empty endpoint list gives a null endpoint instead of an index error.
-                var endpointDescirbedData = datasLists[0].Count > 0 ? new TbDescribedData(new TbData(datasLists[0][currentPos[0]].ToTbScalarData())) : null;
+                var endpointDescirbedData = datasLists[0].Count > 0 ? new TbDescribedData(new TbData(datasLists[0][currentPos[0]].ToTbScalarData()), null) : null;
                 var calculatorsDescribedDatas = new List<TbDescribedData>();
                 for (var i = 0; i < CalculatorsData.Count; i++)
                 {
@@ -203,7 +203,7 @@ namespace RENDALOR.Toolbox.Qsars.Serialization.Common
                     if (calcDatas.Count > currentPos[i + 1])
                     {
                         var calcData = calcDatas[currentPos[i + 1]];
-                        calculatorsDescribedDatas.Add(new TbDescribedData(new TbData(calcData.ToTbScalarData())));
+                        calculatorsDescribedDatas.Add(new TbDescribedData(new TbData(calcData.ToTbScalarData()), null));
                     }
                 }
 
