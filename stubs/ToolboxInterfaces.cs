@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using RENDALOR.Toolbox.Interfaces.Control;
-using RENDALOR.Toolbox.Interfaces.ExtraActions;
 using RENDALOR.UoM.Interfaces;
 using Toolbox.Docking.Api.Control;
 using Toolbox.General.Data;
