@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using RENDALOR.Toolbox.Properties;
 using Toolbox.Docking.Api.Data;
 using Toolbox.Docking.Api.Objects;
@@ -68,6 +70,15 @@ namespace Tests
             var copy = new TbRatioScale(TbScale.Mass, "kg");
 
             Assert.Equal(("Mass", "Mass", TbScale.Mass.Identity, "kg"), (copy.Name, copy.FamilyGroup, copy.Identity, copy.BaseUnit));
+        }
+
+        [Fact]
+        public void PredefinedScalesHaveDistinctIdentities()
+        {
+            var identities = typeof(TbScale).GetFields(BindingFlags.Public | BindingFlags.Static)
+                .Select(f => ((TbScale)f.GetValue(null)).Identity).ToList();
+
+            Assert.Equal(identities.Count, identities.Distinct().Count());
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using RENDALOR.Toolbox.Interfaces.Extensions;
 using RENDALOR.Toolbox.Qsars.Serialization.Common;
 using RENDALOR.Toolbox.Qsars.Serialization.Domain;
@@ -123,6 +124,7 @@ namespace Tests
             Assert.Equal("Fish", back.Description.StringDescription["Organism"].Value);
             Assert.Equal("Time", ((MeasuredData)back.Description.ValueDescription["Exposure"]).Parameter);
             Assert.Equal("Duration", ((MeasuredData)back.Description.ValueDescription["Duration"]).Parameter);
+            Assert.Throws<SerializationException>(() => new XmlValueDescription(new[] { new ForeignMetaData() }).GetAsObjects());
         }
 
         private static void AssertReadBackEqual<T>(T value)

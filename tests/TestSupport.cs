@@ -74,6 +74,12 @@ namespace Tests
         public Guid ActivateAction { get; init; }
     }
 
+    [Serializable]
+    internal sealed class ForeignMetaData : Toolbox.General.Metadata.IDataMetaData, Toolbox.General.Metadata.INamedField
+    {
+        public string Name => "Foreign";
+    }
+
     internal static class Xml
     {
         public static string Write<T>(T value)

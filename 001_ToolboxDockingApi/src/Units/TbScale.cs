@@ -132,24 +132,16 @@ namespace Toolbox.Docking.Api.Units
       identity: Guid.Parse("afc01d4a-7fb9-4ae0-9f82-981da1af0cd0"),
       baseUnit: "m³/m³");
 
-    /// <summary>
-    /// MassFraction and ConcentrationInBody_mass use the same Guid written in different letter
-    /// case; Guid.Parse ignores case, so both compare as one identity.
-    /// </summary>
     public static readonly TbRatioScale MassFraction = new(
       name: "Mass fraction",
       familyGroup: "Mass fraction",
       identity: Guid.Parse("C7051176-E616-46FE-8E7B-97D4D5B44786"),
       baseUnit: "g/g");
 
-    /// <summary>
-    /// Shares its identity with MassFraction, so a lookup by Guid cannot tell these two scales
-    /// apart.
-    /// </summary>
     public static readonly TbRatioScale ConcentrationInBody_mass = new(
       name: "Concentration in body (mass)",
       familyGroup: "Concentration in body (mass)",
-      identity: Guid.Parse("c7051176-e616-46fe-8e7b-97d4d5b44786"),
+      identity: Guid.Parse("94cb0c78-6cc8-4516-bea4-19b60ea2c6b1"),
       baseUnit: "g/g");
 
     /// <summary>
@@ -180,13 +172,12 @@ namespace Toolbox.Docking.Api.Units
       baseUnit: "mol/m³");
 
     /// <summary>
-    /// Shares its identity and base unit with Molality, so a lookup by Guid cannot tell these two
-    /// scales apart.
+    /// Shares its base unit with Molality.
     /// </summary>
     public static readonly TbRatioScale ConcentrationInBody_mole = new(
       name: "Concentration in body (mole)",
       familyGroup: "Concentration in body (mole)",
-      identity: Guid.Parse("91efad4f-0e51-4460-984d-22e24020e5ca"),
+      identity: Guid.Parse("81598954-f8b6-42d5-b61f-d623634db342"),
       baseUnit: "mol/g");
 
     public static readonly TbRatioScale Bioaccumulation = new(

@@ -53,7 +53,7 @@ namespace RENDALOR.Toolbox.Predictions.Specific
         /// <summary>
         /// Strips wrapping tags from the front and back, for example
         /// "&lt;b&gt;&lt;i&gt;x&lt;/i&gt;&lt;/b&gt;" gives "x" with bold and italic set. Null or
-        /// text shorter than 3 characters is returned unchanged with all flags false.
+        /// text shorter than 7 characters is returned unchanged with all flags false.
         /// </summary>
         public static string CheckForTags(this string inText, out bool isBold, out bool isItalic,
             out bool isUnderlined)
@@ -61,7 +61,7 @@ namespace RENDALOR.Toolbox.Predictions.Specific
             isBold = false;
             isItalic = false;
             isUnderlined = false;
-            if (string.IsNullOrEmpty(inText) || inText.Length < 3)
+            if (string.IsNullOrEmpty(inText) || inText.Length < 7)
                 return inText;
 
             var result = inText;
@@ -75,8 +75,7 @@ namespace RENDALOR.Toolbox.Predictions.Specific
                 if (string.Equals(tag, "<b>", StringComparison.OrdinalIgnoreCase))
                 {
                     // This assumes a 4-character closing tag at the end, which is dropped without
-                    // being checked. Text that starts with a tag must therefore be at least 7
-                    // characters long.
+                    // being checked.
                     result = result.Substring(3, result.Length - 7).Trim();
                     isBold = true;
                     hadFound = true;
@@ -97,7 +96,7 @@ namespace RENDALOR.Toolbox.Predictions.Specific
                 }
                 // The loop stops once no tag is found or the remainder is too short to hold
                 // another tag.
-                retry = hadFound && result.Length >= 3;
+                retry = hadFound && result.Length >= 7;
             } while (retry);
 
             return result;

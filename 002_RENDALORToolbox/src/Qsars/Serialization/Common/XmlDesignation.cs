@@ -5,6 +5,7 @@ using Toolbox.General.Metadata;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
@@ -156,7 +157,7 @@ namespace RENDALOR.Toolbox.Qsars.Serialization.Common
     public List<IDataMetaData> GetAsObjects()
     {
       var list = new List<IDataMetaData>();
-      var bf = new BinaryFormatter();
+      var bf = new BinaryFormatter { Binder = new MetaDataBinder() };
       foreach (XmlValueMetaData xvmd in this)
       {
         var bytes=Convert.FromBase64String(xvmd.MeasuredDataSerialized);
@@ -172,6 +173,23 @@ namespace RENDALOR.Toolbox.Qsars.Serialization.Common
         }
       }
       return list;
+    }
+
+    /// <summary>
+    /// Lets the formatter build only the types of the metadata assembly and of the framework.
+    /// </summary>
+    private sealed class MetaDataBinder : SerializationBinder
+    {
+      public override Type BindToType(string assemblyName, string typeName)
+      {
+        var name = new AssemblyName(assemblyName).Name;
+        var metaData = typeof(IDataMetaData).Assembly;
+        if (name == metaData.GetName().Name)
+          return metaData.GetType(typeName, true);
+        if (name == "mscorlib" || name == typeof(object).Assembly.GetName().Name)
+          return typeof(object).Assembly.GetType(typeName, true);
+        throw new SerializationException("A value description may not hold " + typeName + ".");
+      }
     }
   }
 
