@@ -174,9 +174,9 @@ namespace RENDALOR.Toolbox.Qsars.Serialization.Common
             var res = new List<ChemicalWithData>();
             // Dashes are removed before parsing; an unparsable CAS becomes 0. Cas, EndpointData
             // and CalculatorsData must be non-null here.
-            var caSstr = Cas.Replace("-", string.Empty);
-            if (!CasNumber.TryParse(caSstr, out var ca))
-                 ca = 0;
+            var casStr = Cas.Replace("-", string.Empty);
+            if (!CasNumber.TryParse(casStr, out var cas))
+                 cas = 0;
 
             // Slot 0 holds the endpoint values; slot i+1 holds descriptor i.
             var datasLists = new List<List<SerializableScalarData>>()
@@ -193,7 +193,7 @@ namespace RENDALOR.Toolbox.Qsars.Serialization.Common
             do
             {
                 // An empty endpoint list gives a null endpoint instead of an index error.
-                var endpointDescirbedData = datasLists[0].Count > 0 ? new TbDescribedData(new TbData(datasLists[0][currentPos[0]].ToTbScalarData()), null) : null;
+                var endpointDescribedData = datasLists[0].Count > 0 ? new TbDescribedData(new TbData(datasLists[0][currentPos[0]].ToTbScalarData()), null) : null;
                 var calculatorsDescribedDatas = new List<TbDescribedData>();
                 for (var i = 0; i < CalculatorsData.Count; i++)
                 {
@@ -207,7 +207,7 @@ namespace RENDALOR.Toolbox.Qsars.Serialization.Common
                     }
                 }
 
-                res.Add(new ChemicalWithData(ca, ChemNames, Smiles, calculatorsDescribedDatas.ToArray(), endpointDescirbedData));
+                res.Add(new ChemicalWithData(cas, ChemNames, Smiles, calculatorsDescribedDatas.ToArray(), endpointDescribedData));
                 while (true)
                 {
                     var increaseHigherLevel = false;
