@@ -22,7 +22,7 @@ namespace Toolbox.Docking.Api.Units
     {
       // Copying decouples the scale from the caller's list; the result is only exposed as
       // read-only.
-      Labels = new System.Collections.Generic.List<string>(labels);
+      Labels = new List<string>(labels);
     }
 
   }

@@ -17,9 +17,7 @@ namespace RENDALOR.Toolbox.Qsars.Serialization.Common
     {
       var desc = CreateDescriptionFromXmlDesignation(xmlDesignation);
 
-      IDesignation designation =
-        new Designation(xmlDesignation.RigidPath, desc);
-      return designation;
+      return new Designation(xmlDesignation.RigidPath, desc);
     }
 
     public static Description CreateDescriptionFromXmlDesignation(this XmlDesignation xmlDesignation)
